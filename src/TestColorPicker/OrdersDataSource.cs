@@ -39,7 +39,11 @@ namespace TestColorPicker
 
             // Parsed on every call, but only the first successful parse is kept in the shared
             // list.
-            XDocument xmlDocument = XDocument.Load(XmlReader.Create(resource.Stream));
+            XDocument xmlDocument;
+            using (XmlReader reader = XmlReader.Create(resource.Stream, new XmlReaderSettings() { CloseInput = true }))
+            {
+                xmlDocument = XDocument.Load(reader);
+            }
 
             if (orders == null)
             {

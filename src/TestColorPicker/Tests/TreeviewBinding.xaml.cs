@@ -15,8 +15,7 @@ namespace TestColorPicker.Tests
     public partial class TreeviewBinding : UserControl
     {
         /// <summary>
-        /// Item whose children are being loaded; a single field, so only the most recent
-        /// LoadOnDemand item is tracked when the timer ticks.
+        /// Item whose children are being loaded; each timer sets it to its own item when it ticks.
         /// </summary>
         private RadTreeViewItem currentItem;
         Products currentProduct;
@@ -44,9 +43,9 @@ namespace TestColorPicker.Tests
         {
             if ((sender as ItemContainerGenerator).Status == System.Windows.Controls.Primitives.GeneratorStatus.ContainersGenerated)
             {
-                // ContainerFromItem returns null if currentProduct has no container under
-                // currentItem, and the next line would then throw.
-                RadTreeViewItem deserializedParent = currentItem.ItemContainerGenerator.ContainerFromItem(this.currentProduct) as RadTreeViewItem;
+                // Looks up the product under the node whose generator raised the event; currentItem
+                // may by now be another node.
+                RadTreeViewItem deserializedParent = (sender as ItemContainerGenerator).ContainerFromItem(this.currentProduct) as RadTreeViewItem;
                 deserializedParent.IsSelected = true;
             }
         }
@@ -71,14 +70,16 @@ namespace TestColorPicker.Tests
             // own timer, and each stops itself after one tick.
             DispatcherTimer loadOnDemandTimer = new DispatcherTimer();
             loadOnDemandTimer.Interval = new TimeSpan(0, 0, 0, 0, 100);
+            loadOnDemandTimer.Tag = item;
             loadOnDemandTimer.Tick += new EventHandler(loadOnDemandTimer_Tick);
             loadOnDemandTimer.Start();
         }
 
         void loadOnDemandTimer_Tick(object sender, EventArgs e)
         {
-            // Reads currentItem at tick time, so if a second node expanded within 100 ms, both
-            // timers act on the later node.
+            // Each timer loads the node that it was started for, even if another node expanded
+            // within 100 ms.
+            currentItem = (sender as DispatcherTimer).Tag as RadTreeViewItem;
             Category category = currentItem.Item as Category;
             if (category != null)
             {

@@ -38,7 +38,11 @@ namespace Telerik.Windows.Examples.Examples.TreeView
             if (resource == null)
                 return null;
 
-            XDocument xmlDocument = XDocument.Load(XmlReader.Create(resource.Stream));
+            XDocument xmlDocument;
+            using (XmlReader reader = XmlReader.Create(resource.Stream, new XmlReaderSettings() { CloseInput = true }))
+            {
+                xmlDocument = XDocument.Load(reader);
+            }
 
             // Only the first parse is cached in the shared list; GetOrderDetailsByProduct
             // overwrites it later.
@@ -57,7 +61,11 @@ namespace Telerik.Windows.Examples.Examples.TreeView
             if (resource == null)
                 return null;
 
-            XDocument xmlDocument = XDocument.Load(XmlReader.Create(resource.Stream));
+            XDocument xmlDocument;
+            using (XmlReader reader = XmlReader.Create(resource.Stream, new XmlReaderSettings() { CloseInput = true }))
+            {
+                xmlDocument = XDocument.Load(reader);
+            }
             ObservableCollection<OrderDetails> orderDetailsByProduct = new ObservableCollection<OrderDetails>();
 
             // Reparses and replaces the shared list on each call, so each expansion gets new

@@ -40,7 +40,11 @@ namespace Telerik.Windows.Examples.Examples.TreeView
 
             // The document is loaded on every call even when the cached list is already set and
             // the parse result is discarded.
-            XDocument xmlDocument = XDocument.Load(XmlReader.Create(resource.Stream));
+            XDocument xmlDocument;
+            using (XmlReader reader = XmlReader.Create(resource.Stream, new XmlReaderSettings() { CloseInput = true }))
+            {
+                xmlDocument = XDocument.Load(reader);
+            }
 
             // The first successful call fills the shared list; later calls return that same
             // instance.
@@ -95,12 +99,19 @@ namespace Telerik.Windows.Examples.Examples.TreeView
             if (resource == null)
                 return null;
 
-            XDocument xmlDocument = XDocument.Load(XmlReader.Create(resource.Stream));
+            XDocument xmlDocument;
+            using (XmlReader reader = XmlReader.Create(resource.Stream, new XmlReaderSettings() { CloseInput = true }))
+            {
+                xmlDocument = XDocument.Load(reader);
+            }
             ObservableCollection<Products> productsByCategory = new ObservableCollection<Products>();
 
-            // Replaces the shared list with a fresh parse on every call, so items added through
-            // AddNewOrder are lost and returned objects differ per call.
-            products = GetProductsFromDocument(xmlDocument);
+            // Fills the shared list only once, so items added through AddNewOrder stay and
+            // DeleteOrder finds the objects returned earlier.
+            if (products == null)
+            {
+                products = GetProductsFromDocument(xmlDocument);
+            }
 
             foreach (Products product in products)
             {
