@@ -45,8 +45,8 @@ namespace TestColorPicker.Tests
             {
                 // Looks up the product under the node whose generator raised the event; currentItem
                 // may by now be another node.
-                RadTreeViewItem deserializedParent = (sender as ItemContainerGenerator).ContainerFromItem(this.currentProduct) as RadTreeViewItem;
-                deserializedParent.IsSelected = true;
+                RadTreeViewItem productContainer = (sender as ItemContainerGenerator).ContainerFromItem(this.currentProduct) as RadTreeViewItem;
+                productContainer.IsSelected = true;
             }
         }
 
