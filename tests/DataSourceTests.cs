@@ -14,7 +14,7 @@ namespace WPFTreeView_LoadOnDemand.Tests
 
             Assert.Equal("Gumbo Mix", product.ProductName);
             Assert.Equal("2", product.CategoryID);
-            Assert.Equal("76", product.UnitsInStack);
+            Assert.Equal("76", product.UnitsInStock);
         }
     }
 

@@ -19,7 +19,7 @@ namespace Telerik.Windows.Examples.Examples.TreeView
         private string productID;
         private string categoryID;
         private string productName;
-        private string unitsInStack;
+        private string unitsInStock;
         private string unitPrice;
         private ObservableCollection<OrderDetails> orders = null;
 
@@ -54,14 +54,14 @@ namespace Telerik.Windows.Examples.Examples.TreeView
         }
 
         /// <summary>
-        /// Filled from the UnitsInStock element; the property name differs from the element name.
+        /// Filled from the UnitsInStock element.
         /// </summary>
-        public string UnitsInStack
+        public string UnitsInStock
         {
-            get { return unitsInStack; }
+            get { return unitsInStock; }
             set
             {
-                unitsInStack = value;
+                unitsInStock = value;
             }
         }
 
