@@ -63,9 +63,7 @@ namespace TestColorPicker
             AssemblyName myAssemblyName = new AssemblyName(typeof(OrdersDataSource).Assembly.FullName);
             // Example: assembly App gives "/App;component/Orders/Orders.xml".
             string resourceUri = "/" + myAssemblyName.Name + ";component/" + resource;
-            Uri uri = new Uri(resourceUri, UriKind.Relative);
-
-            return uri;
+            return new Uri(resourceUri, UriKind.Relative);
         }
 
         protected static ObservableCollection<Orders> GetOrdersFromDocument(XDocument document)

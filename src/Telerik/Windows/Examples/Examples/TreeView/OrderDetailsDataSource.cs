@@ -95,9 +95,7 @@ namespace Telerik.Windows.Examples.Examples.TreeView
             AssemblyName myAssemblyName = new AssemblyName(typeof(OrderDetailsDataSource).Assembly.FullName);
             // Example: assembly App gives "/App;component/OrderDetails/OrderDetails.xml".
             string resourceUri = "/" + myAssemblyName.Name + ";component/" + resource;
-            Uri uri = new Uri(resourceUri, UriKind.Relative);
-
-            return uri;
+            return new Uri(resourceUri, UriKind.Relative);
         }
 
         protected static ObservableCollection<OrderDetails> GetOrderDetailsFromDocument(XDocument document)

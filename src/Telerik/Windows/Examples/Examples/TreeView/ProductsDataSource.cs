@@ -67,9 +67,7 @@ namespace Telerik.Windows.Examples.Examples.TreeView
             // Example: for an assembly named App this gives
             // "/App;component/Products/Products.xml".
             string resourceUri = "/" + myAssemblyName.Name + ";component/" + resource;
-            Uri uri = new Uri(resourceUri, UriKind.Relative);
-
-            return uri;
+            return new Uri(resourceUri, UriKind.Relative);
         }
 
         protected static ObservableCollection<Products> GetProductsFromDocument(XDocument document)
